@@ -27,9 +27,8 @@ namespace SoDQuickMenu
         }
         internal static bool Held(KeyCode k)
         {
-            // Down(0) only runs the one-time lookup so held is set; its own result is thrown away,
-            // and 0 is KeyCode.None.
-            Down(0);
+            // Down(KeyCode.None) only runs the one-time lookup so held is set; its own result is thrown away.
+            Down(KeyCode.None);
             return held != null && (bool)held.Invoke(null, new object[] { k });
         }
     }

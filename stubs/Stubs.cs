@@ -39,7 +39,7 @@ namespace UnityEngine.UI { public class Text { } }
 namespace UnityEngine.SceneManagement { public class SceneManager { } }
 namespace UnityEngine
 {
-    public enum KeyCode { G = 103 }
+    public enum KeyCode { None, G = 103 }
     public record struct Color(float r, float g, float b);
     public record struct Rect(float x, float y, float width, float height);
     public class Object
